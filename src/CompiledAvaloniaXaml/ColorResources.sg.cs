@@ -274,7 +274,7 @@ namespace CompiledAvaloniaXaml {
                     decreaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                     var decreaseTemplate = new ControlTemplate();
                     parentContext.PushParent(decreaseTemplate);
-                    decreaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(XamlClosure_68.Build), parentContext);
+                    decreaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(SeekBarBorderBrushFactory.Build), parentContext);
                     parentContext.PopParent();
                     decreaseButton.SetValue(TemplatedControl.TemplateProperty, decreaseTemplate, BindingPriority.Template);
                     parentContext.PopParent();
@@ -291,7 +291,7 @@ namespace CompiledAvaloniaXaml {
                     increaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                     var increaseTemplate = new ControlTemplate();
                     parentContext.PushParent(increaseTemplate);
-                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(XamlClosure_69.Build), parentContext);
+                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(SeekBarBorderColorFactory.Build), parentContext);
                     parentContext.PopParent();
                     increaseButton.SetValue(TemplatedControl.TemplateProperty, increaseTemplate, BindingPriority.Template);
                     parentContext.PopParent();
@@ -307,7 +307,7 @@ namespace CompiledAvaloniaXaml {
                     parentContext.AvaloniaNameScope.Register("SliderThumb", thumb);
                     var thumbTemplate = new ControlTemplate();
                     parentContext.PushParent(thumbTemplate);
-                    thumbTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(XamlClosure_70.Build), parentContext);
+                    thumbTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(ThumbFactory.Build), parentContext);
                     parentContext.PopParent();
                     thumb.SetValue(TemplatedControl.TemplateProperty, thumbTemplate, BindingPriority.Template);
                     parentContext.PopParent();

@@ -178,6 +178,42 @@ namespace CompiledAvaloniaXaml
 
                 return theme;
             }
+
+            private class ButtonTemplateFactory
+            {
+                /// <summary>
+                /// Builds the button's template: a Border holding the ContentPresenter that the
+                /// state styles above find as PART_ContentPresenter.
+                /// </summary>
+                public static object Build(IServiceProvider serviceProvider)
+                {
+                    var nameScope = serviceProvider?.GetService(typeof(INameScope)) as INameScope;
+
+                    var border = new Border();
+                    border.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                    border.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
+                    border.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
+                    border.Bind(Decorator.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+
+                    var presenter = new ContentPresenter { Name = "PART_ContentPresenter" };
+                    nameScope?.Register("PART_ContentPresenter", presenter);
+                    presenter.Bind(ContentPresenter.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                    presenter.Bind(ContentPresenter.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
+                    presenter.Bind(ContentPresenter.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
+                    presenter.Bind(ContentPresenter.CornerRadiusProperty, new TemplateBinding(TemplatedControl.CornerRadiusProperty));
+                    presenter.Bind(ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
+                    presenter.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
+                    presenter.Bind(ContentPresenter.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                    presenter.RecognizesAccessKey = true;
+                    presenter.Bind(ContentPresenter.ForegroundProperty, new TemplateBinding(TemplatedControl.ForegroundProperty));
+                    presenter.Bind(ContentPresenter.HorizontalContentAlignmentProperty, new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty));
+                    presenter.Bind(ContentPresenter.VerticalContentAlignmentProperty, new TemplateBinding(ContentControl.VerticalContentAlignmentProperty));
+                    presenter.TextAlignment = TextAlignment.Justify;
+                    border.Child = presenter;
+
+                    return border;
+                }
+            }
         }
     }
 }
