@@ -100,6 +100,10 @@ namespace CompiledAvaloniaXaml {
                     global::Avalonia.AvaloniaObjectExtensions.Bind(((global::Avalonia.AvaloniaObject)(repeatButton4)), global::Avalonia.Layout.Layoutable.HeightProperty, new global::Avalonia.Data.TemplateBinding(global::Avalonia.Layout.Layoutable.HeightProperty).ProvideValue(), null);
                     global::Avalonia.AvaloniaObjectExtensions.Bind(((global::Avalonia.AvaloniaObject)(repeatButton4)), global::Avalonia.Layout.Layoutable.WidthProperty, new global::Avalonia.Data.TemplateBinding(global::Avalonia.Layout.Layoutable.WidthProperty).ProvideValue(), null);
                     ((global::Avalonia.AvaloniaObject)(repeatButton4)).SetValue(global::Avalonia.Controls.Primitives.TemplatedControl.PaddingProperty, new global::Avalonia.Thickness(0D, 0D, 0D, 0D), (global::Avalonia.Data.BindingPriority.TemplatedParent));
+                    // Left-aligned, the decrease button covers the whole control from its left end,
+                    // as the right-aligned increase button does from its right end, so both fills
+                    // draw in the outline's coordinates.
+                    ((global::Avalonia.AvaloniaObject)(repeatButton4)).SetValue(global::Avalonia.Layout.Layoutable.HorizontalAlignmentProperty, global::Avalonia.Layout.HorizontalAlignment.Left, (global::Avalonia.Data.BindingPriority.TemplatedParent));
                     global::Avalonia.Controls.RepeatButton repeatButton5 = repeatButton4;
                     global::Avalonia.StyledProperty<global::Avalonia.Controls.Templates.IControlTemplate> styledProperty2 = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty;
                     global::Avalonia.Markup.Xaml.Templates.ControlTemplate controlTemplate0 = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();

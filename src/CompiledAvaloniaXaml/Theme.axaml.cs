@@ -123,7 +123,7 @@ namespace CompiledAvaloniaXaml
                 // The button never takes keyboard focus, so clicking it leaves focus where it was.
                 theme.Add(new Setter(InputElement.FocusableProperty, false));
                 // The glyph is resolved from the icon font bundled as an asset next to this theme.
-                theme.Add(new Setter(TemplatedControl.FontFamilyProperty, new FontFamily(baseUri, "/Styles/Default/Icons.otf#")));
+                theme.Add(new Setter(TemplatedControl.FontFamilyProperty, new FontFamily(baseUri, "/Styles/Default/Icons.otf#Icons")));
                 theme.Add(new Setter(TemplatedControl.FontSizeProperty, 22d));
                 // The template content is created through a deferred factory, so every button gets
                 // its own visual tree.
@@ -143,7 +143,8 @@ namespace CompiledAvaloniaXaml
                 checkedStyle.Add(new Setter(ContentPresenter.BackgroundProperty, new DynamicResourceExtension("MediaPlayerToolbarHoverBrush")));
                 theme.Add(checkedStyle);
 
-                var checkedPointerOverStyle = new Style { Selector = PresenterSelector(":pointerover") };
+                // A checked button under the pointer: both pseudo-classes.
+                var checkedPointerOverStyle = new Style { Selector = Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Class(Selectors.Nesting(null), ":checked"), ":pointerover")), typeof(ContentPresenter)) };
                 checkedPointerOverStyle.Add(new Setter(ContentPresenter.BackgroundProperty, new DynamicResourceExtension("MediaPlayerToolbarCheckedHoverBrush")));
                 theme.Add(checkedPointerOverStyle);
 
@@ -189,25 +190,31 @@ namespace CompiledAvaloniaXaml
                 {
                     var nameScope = serviceProvider?.GetService(typeof(INameScope)) as INameScope;
 
+                    // Binds a property of a template part to a property of the templated button.
+                    void TemplateBind(AvaloniaObject target, AvaloniaProperty property, AvaloniaProperty source)
+                    {
+                        AvaloniaObjectExtensions.Bind(target, property, new TemplateBinding(source).ProvideValue());
+                    }
+
                     var border = new Border();
-                    border.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
-                    border.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                    border.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
-                    border.Bind(Decorator.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                    TemplateBind(border, Border.BackgroundProperty, TemplatedControl.BackgroundProperty);
+                    TemplateBind(border, Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty);
+                    TemplateBind(border, Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty);
+                    TemplateBind(border, Decorator.PaddingProperty, TemplatedControl.PaddingProperty);
 
                     var presenter = new ContentPresenter { Name = "PART_ContentPresenter" };
                     nameScope?.Register("PART_ContentPresenter", presenter);
-                    presenter.Bind(ContentPresenter.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
-                    presenter.Bind(ContentPresenter.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                    presenter.Bind(ContentPresenter.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
-                    presenter.Bind(ContentPresenter.CornerRadiusProperty, new TemplateBinding(TemplatedControl.CornerRadiusProperty));
-                    presenter.Bind(ContentPresenter.ContentTemplateProperty, new TemplateBinding(ContentControl.ContentTemplateProperty));
-                    presenter.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
-                    presenter.Bind(ContentPresenter.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                    TemplateBind(presenter, ContentPresenter.BackgroundProperty, TemplatedControl.BackgroundProperty);
+                    TemplateBind(presenter, ContentPresenter.BorderBrushProperty, TemplatedControl.BorderBrushProperty);
+                    TemplateBind(presenter, ContentPresenter.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty);
+                    TemplateBind(presenter, ContentPresenter.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+                    TemplateBind(presenter, ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty);
+                    TemplateBind(presenter, ContentPresenter.ContentProperty, ContentControl.ContentProperty);
+                    TemplateBind(presenter, ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
                     presenter.RecognizesAccessKey = true;
-                    presenter.Bind(ContentPresenter.ForegroundProperty, new TemplateBinding(TemplatedControl.ForegroundProperty));
-                    presenter.Bind(ContentPresenter.HorizontalContentAlignmentProperty, new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty));
-                    presenter.Bind(ContentPresenter.VerticalContentAlignmentProperty, new TemplateBinding(ContentControl.VerticalContentAlignmentProperty));
+                    TemplateBind(presenter, ContentPresenter.ForegroundProperty, TemplatedControl.ForegroundProperty);
+                    TemplateBind(presenter, ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty);
+                    TemplateBind(presenter, ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty);
                     presenter.TextAlignment = TextAlignment.Justify;
                     border.Child = presenter;
 

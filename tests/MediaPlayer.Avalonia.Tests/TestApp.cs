@@ -16,7 +16,10 @@ namespace ThemeTests
     public class TestApp : Application
     {
         public static AppBuilder BuildAvaloniaApp() =>
-            AppBuilder.Configure<TestApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
+            AppBuilder.Configure<TestApp>()
+                .UseSkia()
+                .WithInterFont()
+                .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false });
 
         public override void Initialize()
         {
