@@ -65,6 +65,7 @@ namespace ThemeTests
             Show(text);
 
             Assert.Equal(TextTrimming.CharacterEllipsis, text.TextTrimming);
+            Assert.True(text.TextLayout.TextLines.Single().HasCollapsed);
             Assert.Equal(text.Text, ToolTip.GetTip(text));
         }
 
