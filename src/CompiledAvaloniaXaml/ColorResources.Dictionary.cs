@@ -20,10 +20,27 @@ namespace CompiledAvaloniaXaml
     {
         public ColorResources()
         {
-            // Colors.axaml: the colours, and the brushes made from them.
+            // Colors.axaml builds the brushes, Theme.axaml the control themes. Each context holds
+            // this dictionary as root and parent while the entries are registered.
             var colorsContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { ThemeResources.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
             colorsContext.RootObject = this;
             colorsContext.PushParent(this);
+            var themeContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+            themeContext.RootObject = this;
+            themeContext.PushParent(this);
+
+            // Each entry is built on first use, with the parents its context holds now.
+            void AddBrush(string key, Func<IServiceProvider, object> builder)
+            {
+                AddDeferred(key, XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(builder, colorsContext));
+            }
+
+            void AddTheme(string key, Func<IServiceProvider, object> builder)
+            {
+                AddDeferred(key, XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<ControlTheme>(builder, themeContext));
+            }
+
+            // The colours, and the brushes made from them.
             Add("MediaPlayerBackgroundStartColor", Color.Parse("#FF3A3A3A"));
             Add("MediaPlayerBackgroundEndColor", Color.Parse("#FF101010"));
             Add("MediaPlayerSeekBarBorderColor", Color.Parse("#FF707070"));
@@ -38,31 +55,28 @@ namespace CompiledAvaloniaXaml
             Add("MediaPlayerToolbarAccentColor", Color.Parse("#FF5AA9E6"));
             Add("MediaPlayerDisabledOpacity", 0.4d);
             Add("BoundsToPathDataConverter", new BoundsToPathDataConverter());
-            AddDeferred("MediaPlayerSeekBarBorderBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(SeekBarBorderBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerSeekBarDecreaseBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(SeekBarDecreaseBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerSeekBarIncreaseBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(SeekBarIncreaseBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerThumbBorderBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ThumbBorderBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerThumbFillBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ThumbFillBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerVolumeBackgroundBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(VolumeBackgroundBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerVolumeDecreaseBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(VolumeDecreaseBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerVolumeBorderBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(VolumeBorderBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerSpeedTickBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(SpeedTickBrushBuilder.Build, colorsContext));
-            AddDeferred("MediaPlayerBackgroundBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(BackgroundGradientBrushBuilder.Build, colorsContext));
+            AddBrush("MediaPlayerSeekBarBorderBrush", SeekBarBorderBrushBuilder2.Build);
+            AddBrush("MediaPlayerSeekBarDecreaseBrush", SeekBarDecreaseBrushBuilder2.Build);
+            AddBrush("MediaPlayerSeekBarIncreaseBrush", SeekBarIncreaseBrushBuilder2.Build);
+            AddBrush("MediaPlayerThumbBorderBrush", ThumbBorderBrushBuilder2.Build);
+            AddBrush("MediaPlayerThumbFillBrush", ThumbFillBrushBuilder2.Build);
+            AddBrush("MediaPlayerVolumeBackgroundBrush", VolumeBackgroundBrushBuilder2.Build);
+            AddBrush("MediaPlayerVolumeDecreaseBrush", VolumeDecreaseBrushBuilder2.Build);
+            AddBrush("MediaPlayerVolumeBorderBrush", VolumeBorderBrushBuilder2.Build);
+            AddBrush("MediaPlayerSpeedTickBrush", SpeedTickBrushBuilder.Build);
+            AddBrush("MediaPlayerBackgroundBrush", BackgroundGradientBrushBuilder.Build);
             // The accent at rising opacity: plain, hover, checked with hover, pressed.
-            AddDeferred("MediaPlayerToolbarAccentBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ToolbarAccentBrushBuilder.Build, colorsContext));
-            AddDeferred("MediaPlayerToolbarHoverBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ToolbarAccentBrushBuilder2.Build, colorsContext));
-            AddDeferred("MediaPlayerToolbarCheckedHoverBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ToolbarAccentOpacityBrushBuilder.Build, colorsContext));
-            AddDeferred("MediaPlayerToolbarPressedBrush", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<IBrush>(ToolbarAccentDimBrushBuilder.Build, colorsContext));
-            colorsContext.PopParent();
+            AddBrush("MediaPlayerToolbarAccentBrush", ToolbarAccentBrushBuilder.Build);
+            AddBrush("MediaPlayerToolbarHoverBrush", ToolbarAccentBrushBuilder2.Build);
+            AddBrush("MediaPlayerToolbarCheckedHoverBrush", ToolbarAccentOpacityBrushBuilder.Build);
+            AddBrush("MediaPlayerToolbarPressedBrush", ToolbarAccentDimBrushBuilder.Build);
 
-            // Theme.axaml: the control themes, set with Theme="{StaticResource ...}".
-            var themeContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
-            themeContext.RootObject = this;
-            themeContext.PushParent(this);
-            AddDeferred("MediaPlayerToolbarButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<ControlTheme>(ButtonThemeFactory.Build, themeContext));
-            AddDeferred("MediaPlayerSeekBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<ControlTheme>(ResourceClosure.Build, themeContext));
-            AddDeferred("MediaPlayerSeekBarVertical", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<ControlTheme>(SliderTemplateClosure.Build, themeContext));
-            AddDeferred("MediaPlayerVolumeBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<ControlTheme>(ThemeResourcesClosure.Build, themeContext));
+            // The control themes, set with Theme="{StaticResource ...}".
+            AddTheme("MediaPlayerToolbarButton", ButtonThemeFactory.Build);
+            AddTheme("MediaPlayerSeekBar", ResourceClosure.Build);
+            AddTheme("MediaPlayerSeekBarVertical", SliderTemplateClosure.Build);
+            AddTheme("MediaPlayerVolumeBar", ThemeResourcesClosure.Build);
+            colorsContext.PopParent();
             themeContext.PopParent();
         }
 
