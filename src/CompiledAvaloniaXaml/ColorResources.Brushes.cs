@@ -822,8 +822,7 @@ namespace CompiledAvaloniaXaml {
         partial class VolumeBorderBrushBuilder2 {
             /// <summary>
             /// Same steps as the other solid builders, with the MediaPlayerVolumeBorderColor key
-            /// and no opacity change. Unlike them, it passes the resolved value to
-            /// VolumeBorderSetters.DynamicSetter_1 instead of a nested ApplyValue.
+            /// and no opacity change.
             /// </summary>
             public static object Build(IServiceProvider serviceProvider) {
                 XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
@@ -846,10 +845,7 @@ namespace CompiledAvaloniaXaml {
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
                 var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
                 __context.ProvideTargetProperty = null;
-                // Hands the brush and the untyped lookup result to
-                // VolumeBorderSetters.DynamicSetter_1, which receives them in the same argument
-                // order the ApplyValue methods use.
-                VolumeBorderSetters.DynamicSetter_1(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                VolumeBorderSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
                 // Balances the push made when the brush was created, as in every other builder.
                 __context.PopParent();
                 return __xamlIlRoot_0;

@@ -115,7 +115,7 @@ namespace CompiledAvaloniaXaml
         {
             class VolumeBorderSetters
             {
-                public static void DynamicSetter_1(SolidColorBrush target, object value)
+                public static void ApplyValue(SolidColorBrush target, object value)
                 {
                     SetBrushColor(target, value);
                 }

@@ -172,7 +172,7 @@ namespace CompiledAvaloniaXaml {
                 var borderBrushResource = new DynamicResourceExtension((object)"ThemeBorderLowBrush");
                 // The target property given here is used only while ProvideValue runs and is
                 // cleared straight after, so later resources do not resolve against it.
-                parentContext.ProvideTargetProperty = XamlIlHelpers.bl();
+                parentContext.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                 var borderBrushBinding = borderBrushResource.ProvideValue(parentContext);
                 parentContext.ProvideTargetProperty = null;
                 borderBrushSetter.Value = borderBrushBinding;
@@ -191,7 +191,7 @@ namespace CompiledAvaloniaXaml {
                 parentContext.PushParent(opacitySetter);
                 opacitySetter.Property = Visual.OpacityProperty;
                 var opacityResource = new DynamicResourceExtension((object)"ThemeDisabledOpacity");
-                parentContext.ProvideTargetProperty = XamlIlHelpers.bl();
+                parentContext.ProvideTargetProperty = XamlIlHelpers.SetterValueProperty();
                 var opacityBinding = opacityResource.ProvideValue(parentContext);
                 parentContext.ProvideTargetProperty = null;
                 opacitySetter.Value = opacityBinding;

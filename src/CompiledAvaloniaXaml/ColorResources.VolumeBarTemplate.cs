@@ -190,7 +190,7 @@ namespace CompiledAvaloniaXaml {
                     // IMultiValueConverter.
                     global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension staticResourceExtension0 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(((object)("BoundsToPathDataConverter")));
                     XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context2 = context;
-                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bo();
+                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingConverterProperty();
                     object obj3 = staticResourceExtension0.ProvideValue(((global::System.IServiceProvider)(context2)));
                     context.ProvideTargetProperty = null;
                     multiBinding3.Converter = ((global::Avalonia.Data.Converters.IMultiValueConverter)(obj3));
@@ -208,13 +208,13 @@ namespace CompiledAvaloniaXaml {
                     global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension reflectionBindingExtension2 = reflectionBindingExtension1;
                     global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension relativeSourceExtension0 = new global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension(global::Avalonia.Data.RelativeSourceMode.TemplatedParent);
                     XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context3 = context;
-                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.br();
+                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.BindingRelativeSourceProperty();
                     global::Avalonia.Data.RelativeSource relativeSource0 = relativeSourceExtension0.ProvideValue(((global::System.IServiceProvider)(context3)));
                     context.ProvideTargetProperty = null;
                     reflectionBindingExtension2.RelativeSource = relativeSource0;
                     context.PopParent();
                     XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context4 = context;
-                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bu();
+                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingBindingsProperty();
                     global::Avalonia.Data.Binding binding0 = reflectionBindingExtension0.ProvideValue(((global::System.IServiceProvider)(context4)));
                     context.ProvideTargetProperty = null;
                     iBindings0.Add(((global::Avalonia.Data.IBinding)(binding0)));
@@ -226,7 +226,7 @@ namespace CompiledAvaloniaXaml {
                     // within the outline shape.
                     reflectionBindingExtension3.Source = ((object)(100D));
                     XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context5 = context;
-                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bu();
+                    context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingBindingsProperty();
                     global::Avalonia.Data.Binding binding1 = reflectionBindingExtension3.ProvideValue(((global::System.IServiceProvider)(context5)));
                     context.ProvideTargetProperty = null;
                     iBindings1.Add(((global::Avalonia.Data.IBinding)(binding1)));
@@ -294,7 +294,7 @@ namespace CompiledAvaloniaXaml {
                         global::Avalonia.Data.MultiBinding multiBinding3 = multiBinding1;
                         global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension staticResourceExtension0 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(((object)("BoundsToPathDataConverter")));
                         XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context2 = context;
-                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bo();
+                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingConverterProperty();
                         object obj6 = staticResourceExtension0.ProvideValue(((global::System.IServiceProvider)(context2)));
                         context.ProvideTargetProperty = null;
                         multiBinding3.Converter = ((global::Avalonia.Data.Converters.IMultiValueConverter)(obj6));
@@ -310,13 +310,13 @@ namespace CompiledAvaloniaXaml {
                         global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension reflectionBindingExtension2 = reflectionBindingExtension1;
                         global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension relativeSourceExtension0 = new global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension(global::Avalonia.Data.RelativeSourceMode.TemplatedParent);
                         XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context3 = context;
-                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.br();
+                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.BindingRelativeSourceProperty();
                         global::Avalonia.Data.RelativeSource relativeSource0 = relativeSourceExtension0.ProvideValue(((global::System.IServiceProvider)(context3)));
                         context.ProvideTargetProperty = null;
                         reflectionBindingExtension2.RelativeSource = relativeSource0;
                         context.PopParent();
                         XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context4 = context;
-                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bu();
+                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingBindingsProperty();
                         global::Avalonia.Data.Binding binding0 = reflectionBindingExtension0.ProvideValue(((global::System.IServiceProvider)(context4)));
                         context.ProvideTargetProperty = null;
                         iBindings0.Add(((global::Avalonia.Data.IBinding)(binding0)));
@@ -336,13 +336,13 @@ namespace CompiledAvaloniaXaml {
                         global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension relativeSourceExtension1 = new global::Avalonia.Markup.Xaml.MarkupExtensions.RelativeSourceExtension(global::Avalonia.Data.RelativeSourceMode.FindAncestor);
                         relativeSourceExtension1.AncestorType = typeof(global::Avalonia.Controls.Slider);
                         XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context5 = context;
-                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.br();
+                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.BindingRelativeSourceProperty();
                         global::Avalonia.Data.RelativeSource relativeSource1 = relativeSourceExtension1.ProvideValue(((global::System.IServiceProvider)(context5)));
                         context.ProvideTargetProperty = null;
                         reflectionBindingExtension4.RelativeSource = relativeSource1;
                         context.PopParent();
                         XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context6 = context;
-                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.bu();
+                        context.ProvideTargetProperty = CompiledAvaloniaXaml.XamlIlHelpers.MultiBindingBindingsProperty();
                         global::Avalonia.Data.Binding binding1 = reflectionBindingExtension3.ProvideValue(((global::System.IServiceProvider)(context6)));
                         context.ProvideTargetProperty = null;
                         iBindings1.Add(((global::Avalonia.Data.IBinding)(binding1)));

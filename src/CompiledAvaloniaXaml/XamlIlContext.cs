@@ -89,25 +89,25 @@ namespace CompiledAvaloniaXaml
     internal static class XamlIlHelpers
     {
         // Setter.Value
-        public static IPropertyInfo bl()
+        public static IPropertyInfo SetterValueProperty()
         {
             return new ClrPropertyInfo("Value", target => ((Setter)target).Value, (target, value) => ((Setter)target).Value = value, typeof(object));
         }
 
         // MultiBinding.Converter
-        public static IPropertyInfo bo()
+        public static IPropertyInfo MultiBindingConverterProperty()
         {
             return new ClrPropertyInfo("Converter", target => ((MultiBinding)target).Converter, (target, value) => ((MultiBinding)target).Converter = (IMultiValueConverter)value, typeof(IMultiValueConverter));
         }
 
         // A binding's RelativeSource
-        public static IPropertyInfo br()
+        public static IPropertyInfo BindingRelativeSourceProperty()
         {
             return new ClrPropertyInfo("RelativeSource", target => ((ReflectionBindingExtension)target).RelativeSource, (target, value) => ((ReflectionBindingExtension)target).RelativeSource = (RelativeSource)value, typeof(RelativeSource));
         }
 
         // MultiBinding.Bindings, which is only added to
-        public static IPropertyInfo bu()
+        public static IPropertyInfo MultiBindingBindingsProperty()
         {
             return new ClrPropertyInfo("Bindings", target => ((MultiBinding)target).Bindings, null, typeof(IList<IBinding>));
         }
