@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml {
         /// Produces one of the two toolbar tints: a new SolidColorBrush coloured by the
         /// MediaPlayerToolbarAccentColor resource and drawn at opacity 0.35.
         /// </summary>
-        class ToolbarAccentBrushBuilder2 {
+        class ToolbarHoverBrushBuilder {
             /// <summary>
             /// Every call builds a fresh brush and a fresh context, so nothing is cached or shared
             /// between calls. When serviceProvider is null, the root-object lookup below is skipped
@@ -34,10 +34,10 @@ namespace CompiledAvaloniaXaml {
             public static object Build(IServiceProvider serviceProvider) {
                 // The context wraps the caller's service provider and is later passed itself as
                 // the service provider to the resource lookup. That lookup therefore sees the
-                // parent stack and root object set up in this method. ThemeResources.Singleton
+                // parent stack and root object set up in this method. ColorsNamespaceInfoProvider.Singleton
                 // goes in as the single entry of the object array, alongside the resource location
                 // string.
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 // Adopting the caller's root lets the key lookup search the dictionary currently
                 // being loaded. With no provider, or no IRootObjectProvider service, RootObject
                 // keeps whatever the constructor gave it.
@@ -81,7 +81,7 @@ namespace CompiledAvaloniaXaml {
                 // the brush's Opacity is then set to 0.35. With a fully opaque accent colour the
                 // brush therefore covers about 35%, and a colour that already has alpha is reduced
                 // further.
-                ToolbarAccentSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                ToolbarHoverSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
                 ((Brush)__xamlIlRoot_0_Instance_Captured0).Opacity = 0.35d;
                 // Undoes the push made right after the brush was created. The context's parent
                 // stack is empty again before the brush leaves the method.
@@ -95,7 +95,7 @@ namespace CompiledAvaloniaXaml {
             /// tries, in a fixed order: the unset marker, then a binding, then a Color, and
             /// otherwise fails.
             /// </summary>
-            class ToolbarAccentSetters {
+            class ToolbarHoverSetters {
                 /// <summary>
                 /// Examples: a boxed Color such as opaque red is assigned directly. The string
                 /// "#FF0000" is neither a binding nor a Color, so it throws InvalidCastException,
@@ -140,12 +140,12 @@ namespace CompiledAvaloniaXaml {
             }
         }
         /// <summary>
-        /// Same steps and same MediaPlayerToolbarAccentColor key as ToolbarAccentBrushBuilder2; the
+        /// Same steps and same MediaPlayerToolbarAccentColor key as ToolbarHoverBrushBuilder; the
         /// only difference is opacity 0.6 instead of 0.35. Editing that one theme colour changes
         /// both tints together. With an opaque accent, this brush covers about 60% where the other
         /// covers 35%.
         /// </summary>
-        class ToolbarAccentDimBrushBuilder {
+        class ToolbarPressedBrushBuilder {
             /// <summary>
             /// Like its sibling, this returns a new brush each call and keeps no state between
             /// calls.
@@ -153,7 +153,7 @@ namespace CompiledAvaloniaXaml {
             public static object Build(IServiceProvider serviceProvider) {
                 // Context creation and root adoption match the first builder. A root that is not a
                 // ResourceDictionary fails the cast a few lines down.
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -178,18 +178,18 @@ namespace CompiledAvaloniaXaml {
                 var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
                 __context.ProvideTargetProperty = null;
                 // Goes through this class's own setter, whose logic is identical to
-                // ToolbarAccentSetters. Any change to value handling has to be repeated in every
+                // ToolbarHoverSetters. Any change to value handling has to be repeated in every
                 // setter class.
-                ToolbarAccentDimSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                ToolbarPressedSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
                 ((Brush)__xamlIlRoot_0_Instance_Captured0).Opacity = 0.6d;
                 __context.PopParent();
                 return __xamlIlRoot_0;
             }
             /// <summary>
-            /// Same dispatch as ToolbarAccentSetters, applied to the dim toolbar brush: unset, then
+            /// Same dispatch as ToolbarHoverSetters, applied to the pressed toolbar brush: unset, then
             /// binding, then Color, otherwise throw.
             /// </summary>
-            class ToolbarAccentDimSetters {
+            class ToolbarPressedSetters {
                 public static void ApplyValue(SolidColorBrush target, object value) {
                     var typed = target;
                     var untyped = value;
@@ -233,7 +233,7 @@ namespace CompiledAvaloniaXaml {
             /// currently being coloured.
             /// </summary>
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -367,7 +367,7 @@ namespace CompiledAvaloniaXaml {
             /// Follows the same sequence as the toolbar builders, minus the opacity step.
             /// </summary>
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -432,7 +432,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class SeekBarDecreaseBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -499,7 +499,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class SeekBarIncreaseBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -565,7 +565,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class ThumbBorderBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -630,7 +630,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class ThumbFillBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -695,7 +695,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class VolumeBackgroundBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -760,7 +760,7 @@ namespace CompiledAvaloniaXaml {
         /// </summary>
         class VolumeDecreaseBrushBuilder2 {
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {
@@ -825,7 +825,7 @@ namespace CompiledAvaloniaXaml {
             /// and no opacity change.
             /// </summary>
             public static object Build(IServiceProvider serviceProvider) {
-                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ThemeResources.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+                XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> __context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(serviceProvider, new[]{(object)ColorsNamespaceInfoProvider.Singleton}, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
                 if (serviceProvider != null) {
                     var par = ((IServiceProvider)serviceProvider).GetService(typeof(IRootObjectProvider));
                     if (par != null) {

@@ -22,10 +22,10 @@ namespace CompiledAvaloniaXaml
         {
             // Colors.axaml builds the brushes, Theme.axaml the control themes. Each context holds
             // this dictionary as root and parent while the entries are registered.
-            var colorsContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { ThemeResources.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
+            var colorsContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { ColorsNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Colors.axaml");
             colorsContext.RootObject = this;
             colorsContext.PushParent(this);
-            var themeContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+            var themeContext = new XamlIlContext.Context<ResourceDictionary>(null, new object[] { ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
             themeContext.RootObject = this;
             themeContext.PushParent(this);
 
@@ -67,15 +67,15 @@ namespace CompiledAvaloniaXaml
             AddBrush("MediaPlayerBackgroundBrush", BackgroundGradientBrushBuilder.Build);
             // The accent at rising opacity: plain, hover, checked with hover, pressed.
             AddBrush("MediaPlayerToolbarAccentBrush", ToolbarAccentBrushBuilder.Build);
-            AddBrush("MediaPlayerToolbarHoverBrush", ToolbarAccentBrushBuilder2.Build);
-            AddBrush("MediaPlayerToolbarCheckedHoverBrush", ToolbarAccentOpacityBrushBuilder.Build);
-            AddBrush("MediaPlayerToolbarPressedBrush", ToolbarAccentDimBrushBuilder.Build);
+            AddBrush("MediaPlayerToolbarHoverBrush", ToolbarHoverBrushBuilder.Build);
+            AddBrush("MediaPlayerToolbarCheckedHoverBrush", ToolbarCheckedHoverBrushBuilder.Build);
+            AddBrush("MediaPlayerToolbarPressedBrush", ToolbarPressedBrushBuilder.Build);
 
             // The control themes, set with Theme="{StaticResource ...}".
             AddTheme("MediaPlayerToolbarButton", ButtonThemeFactory.Build);
-            AddTheme("MediaPlayerSeekBar", ResourceClosure.Build);
-            AddTheme("MediaPlayerSeekBarVertical", SliderTemplateClosure.Build);
-            AddTheme("MediaPlayerVolumeBar", ThemeResourcesClosure.Build);
+            AddTheme("MediaPlayerSeekBar", SeekBarThemeBuilder.Build);
+            AddTheme("MediaPlayerSeekBarVertical", SeekBarVerticalThemeBuilder.Build);
+            AddTheme("MediaPlayerVolumeBar", VolumeBarThemeBuilder.Build);
             colorsContext.PopParent();
             themeContext.PopParent();
         }
@@ -92,9 +92,9 @@ namespace CompiledAvaloniaXaml
         /// <summary>
         /// Namespace information for the Theme.axaml builders: controls, templates and styles.
         /// </summary>
-        private class SingletonProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
+        private class ThemeNamespaceInfoProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
         {
-            public static readonly SingletonProvider Singleton = new SingletonProvider();
+            public static readonly ThemeNamespaceInfoProvider Singleton = new ThemeNamespaceInfoProvider();
 
             public IReadOnlyDictionary<string, IReadOnlyList<AvaloniaXamlIlXmlNamespaceInfo>> XmlNamespaces { get; } =
                 DefaultNamespace(typeof(Control), typeof(Track), typeof(ContentPresenter), typeof(Shape), typeof(Brush), typeof(Style));
@@ -103,9 +103,9 @@ namespace CompiledAvaloniaXaml
         /// <summary>
         /// Namespace information for the Colors.axaml builders, which only make brushes.
         /// </summary>
-        private class ThemeResources : IAvaloniaXamlIlXmlNamespaceInfoProvider
+        private class ColorsNamespaceInfoProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
         {
-            public static readonly ThemeResources Singleton = new ThemeResources();
+            public static readonly ColorsNamespaceInfoProvider Singleton = new ColorsNamespaceInfoProvider();
 
             public IReadOnlyDictionary<string, IReadOnlyList<AvaloniaXamlIlXmlNamespaceInfo>> XmlNamespaces { get; } =
                 DefaultNamespace(typeof(Brush));

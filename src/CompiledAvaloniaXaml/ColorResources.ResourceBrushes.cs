@@ -226,13 +226,13 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private class ToolbarAccentOpacityBrushBuilder
+        private class ToolbarCheckedHoverBrushBuilder
         {
             public static object Build(IServiceProvider provider)
             {
                 // Shares the accent colour key with ToolbarAccentBrushBuilder, so both brushes
                 // always show the same hue.
-                var brush = CreateResourceBrush(provider, "MediaPlayerToolbarAccentColor", ToolbarAccentOpacityBrushSetters.ApplyColorValue);
+                var brush = CreateResourceBrush(provider, "MediaPlayerToolbarAccentColor", ToolbarCheckedHoverBrushSetters.ApplyColorValue);
                 // Opacity is set after the colour and is separate from it, so a later change of
                 // Color through a binding keeps the half opacity. Opacity multiplies the colour's
                 // own alpha. A fully opaque accent (alpha 255) draws at about 128, and an accent
@@ -241,7 +241,7 @@ namespace CompiledAvaloniaXaml
                 return brush;
             }
 
-            private class ToolbarAccentOpacityBrushSetters
+            private class ToolbarCheckedHoverBrushSetters
             {
                 public static void ApplyColorValue(SolidColorBrush brush, object value)
                 {

@@ -17,18 +17,18 @@ using Avalonia.Styling;
 namespace CompiledAvaloniaXaml {
     public partial class ColorResources
     {
-        private partial class ResourceClosure
+        private partial class SeekBarThemeBuilder
         {
-            private partial class ThumbVisualClosure
+            private partial class SeekBarTemplateBuilder
             {
-                private class SeekFillVisualBuilder
+                private class IncreaseFillBuilder
                 {
                     public static object Build(IServiceProvider serviceProvider)
                     {
                         // Every builder opens its own context tied to the theme file's URI. It
                         // reuses the root dictionary when the caller's service provider offers
                         // one, so dynamic resources resolve against the same dictionary.
-                        var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                        var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         {
                             var rootService = serviceProvider?.GetService(typeof(IRootObjectProvider));
                             // When there is no root provider the root object stays unset, and
@@ -75,7 +75,7 @@ namespace CompiledAvaloniaXaml {
                 {
                     public static object Build(IServiceProvider serviceProvider)
                     {
-                        var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                        var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         {
                             var rootService = serviceProvider?.GetService(typeof(IRootObjectProvider));
                             if (rootService != null) parentContext.RootObject = (ResourceDictionary)((IRootObjectProvider)rootService).RootObject;
@@ -109,11 +109,11 @@ namespace CompiledAvaloniaXaml {
             }
         }
 
-        private partial class SliderTemplateClosure
+        private partial class SeekBarVerticalThemeBuilder
         {
             public static object Build(IServiceProvider serviceProvider)
             {
-                var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                 {
                     var rootService = serviceProvider?.GetService(typeof(IRootObjectProvider));
                     if (rootService != null) parentContext.RootObject = (ResourceDictionary)((IRootObjectProvider)rootService).RootObject;
@@ -209,7 +209,7 @@ namespace CompiledAvaloniaXaml {
             {
                 public static object Build(IServiceProvider serviceProvider)
                 {
-                    var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                    var parentContext = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                     {
                         var rootService = serviceProvider?.GetService(typeof(IRootObjectProvider));
                         if (rootService != null) parentContext.RootObject = (ResourceDictionary)((IRootObjectProvider)rootService).RootObject;
@@ -274,7 +274,7 @@ namespace CompiledAvaloniaXaml {
                     decreaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                     var decreaseTemplate = new ControlTemplate();
                     parentContext.PushParent(decreaseTemplate);
-                    decreaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(SeekBarBorderBrushFactory.Build), parentContext);
+                    decreaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(DecreaseTrackBuilder.Build), parentContext);
                     parentContext.PopParent();
                     decreaseButton.SetValue(TemplatedControl.TemplateProperty, decreaseTemplate, BindingPriority.Template);
                     parentContext.PopParent();
@@ -291,7 +291,7 @@ namespace CompiledAvaloniaXaml {
                     increaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                     var increaseTemplate = new ControlTemplate();
                     parentContext.PushParent(increaseTemplate);
-                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(SeekBarBorderColorFactory.Build), parentContext);
+                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(new Func<IServiceProvider, object>(IncreaseTrackBuilder.Build), parentContext);
                     parentContext.PopParent();
                     increaseButton.SetValue(TemplatedControl.TemplateProperty, increaseTemplate, BindingPriority.Template);
                     parentContext.PopParent();

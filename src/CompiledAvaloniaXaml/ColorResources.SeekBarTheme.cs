@@ -16,7 +16,7 @@ namespace CompiledAvaloniaXaml
 {
     public partial class ColorResources
     {
-        private partial class ResourceClosure
+        private partial class SeekBarThemeBuilder
         {
             public static object Build(IServiceProvider serviceProvider)
             {
@@ -32,7 +32,7 @@ namespace CompiledAvaloniaXaml
                     Value = false,
                 });
                 var sliderTemplate = new ControlTemplate();
-                sliderTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(ThumbVisualClosure.Build, serviceProvider);
+                sliderTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(SeekBarTemplateBuilder.Build, serviceProvider);
                 horizontalStyle.Add(new Setter
                 {
                     Property = TemplatedControl.TemplateProperty,
@@ -93,7 +93,7 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
-            private partial class ThumbVisualClosure
+            private partial class SeekBarTemplateBuilder
             {
                 public static object Build(IServiceProvider serviceProvider)
                 {
@@ -182,7 +182,7 @@ namespace CompiledAvaloniaXaml
                     // HorizontalAlignment="Stretch"
                     increaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Stretch, BindingPriority.Template);
                     var increaseTemplate = new ControlTemplate();
-                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(SeekFillVisualBuilder.Build, serviceProvider);
+                    increaseTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(IncreaseFillBuilder.Build, serviceProvider);
                     increaseButton.SetValue(TemplatedControl.TemplateProperty, increaseTemplate, BindingPriority.Template);
                     increaseButton.EndInit();
 

@@ -20,11 +20,11 @@ namespace CompiledAvaloniaXaml
 {
     public partial class ColorResources
     {
-        private partial class ThemeResourcesClosure
+        private partial class VolumeBarThemeBuilder
         {
-            private partial class VolumeIconScope
+            private partial class VolumeBarTemplateBuilder
             {
-                private class VolumeIconFactory
+                private class VolumeIncreaseIconBuilder
                 {
                     /// <summary>
                     /// Builds the volume indicator: a Grid holding one Path whose outline is

@@ -5,9 +5,9 @@ namespace CompiledAvaloniaXaml {
     
     public partial class ColorResources {
         
-        private partial class ThemeResourcesClosure {
+        private partial class VolumeBarThemeBuilder {
             
-            private partial class VolumeIconScope {
+            private partial class VolumeBarTemplateBuilder {
                 
                 /// <summary>
                 /// Builds the visual tree that a slider's control template applies and returns the
@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml {
                 /// between two sliders using this theme.
                 /// </summary>
                 public static object Build(global::System.IServiceProvider param) {
-                    XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] { global::CompiledAvaloniaXaml.ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                    XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] { global::CompiledAvaloniaXaml.ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                     object obj;
                     // The root ResourceDictionary is only recorded when the caller supplies an
                     // IRootObjectProvider. With a null provider, or none registered, RootObject
@@ -112,7 +112,7 @@ namespace CompiledAvaloniaXaml {
                     // The button's content is built lazily through the deferred factory each time
                     // the template is applied. It captures this context, so resource lookups
                     // inside it resolve against the same theme file.
-                    controlTemplate1.Content = ((global::System.Func<global::System.IServiceProvider, object>)(global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.ColorResources.ThemeResourcesClosure.VolumeIconScope.VolumeDecreaseIconClosure.Build), context)));
+                    controlTemplate1.Content = ((global::System.Func<global::System.IServiceProvider, object>)(global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.ColorResources.VolumeBarThemeBuilder.VolumeBarTemplateBuilder.VolumeDecreaseIconBuilder.Build), context)));
                     context.PopParent();
                     ((global::Avalonia.AvaloniaObject)(repeatButton5)).SetValue(styledProperty2, controlTemplate0, (global::Avalonia.Data.BindingPriority.TemplatedParent));
                     context.PopParent();
@@ -142,9 +142,9 @@ namespace CompiledAvaloniaXaml {
                     global::Avalonia.Markup.Xaml.Templates.ControlTemplate controlTemplate2 = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
                     global::Avalonia.Markup.Xaml.Templates.ControlTemplate controlTemplate3 = controlTemplate2;
                     context.PushParent(controlTemplate3);
-                    // The increase button's content comes from VolumeIconFactory.Build, while the
-                    // decrease button uses VolumeDecreaseIconClosure.Build.
-                    controlTemplate3.Content = ((global::System.Func<global::System.IServiceProvider, object>)(global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.ColorResources.ThemeResourcesClosure.VolumeIconScope.VolumeIconFactory.Build), context)));
+                    // The increase button's content comes from VolumeIncreaseIconBuilder.Build, while the
+                    // decrease button uses VolumeDecreaseIconBuilder.Build.
+                    controlTemplate3.Content = ((global::System.Func<global::System.IServiceProvider, object>)(global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.ColorResources.VolumeBarThemeBuilder.VolumeBarTemplateBuilder.VolumeIncreaseIconBuilder.Build), context)));
                     context.PopParent();
                     ((global::Avalonia.AvaloniaObject)(repeatButton11)).SetValue(styledProperty4, controlTemplate2, (global::Avalonia.Data.BindingPriority.TemplatedParent));
                     context.PopParent();
@@ -245,12 +245,12 @@ namespace CompiledAvaloniaXaml {
                 /// Builds the content of the decrease button: a single filled Path whose shape
                 /// follows the current volume.
                 /// </summary>
-                private class VolumeDecreaseIconClosure {
+                private class VolumeDecreaseIconBuilder {
                     
                     public static object Build(global::System.IServiceProvider param) {
                         // The context is tied to the same theme file as the outer template, so
                         // resource keys resolve the same way.
-                        XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] { global::CompiledAvaloniaXaml.ColorResources.SingletonProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                        XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(param, new object[] { global::CompiledAvaloniaXaml.ColorResources.ThemeNamespaceInfoProvider.Singleton }, "avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         object obj;
                         if ((param != null)) {
                             obj = param.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));

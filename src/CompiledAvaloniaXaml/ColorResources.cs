@@ -7,14 +7,14 @@
  * right ancestors. Every element is wrapped in a BeginInit/EndInit pair, so a container finishes
  * initializing only after its children and bindings exist. Two of the track builders differ only
  * in one border edge and one resource key. The thumb builder returns a lone Border, and the theme
- * builder returns a ControlTheme whose template content is built lazily by VolumeIconScope.Build.
+ * builder returns a ControlTheme whose template content is built lazily by VolumeBarTemplateBuilder.Build.
  */
 namespace CompiledAvaloniaXaml {
     using System;
 
     public partial class ColorResources {
 
-        private partial class SliderTemplateClosure {
+        private partial class SeekBarVerticalThemeBuilder {
             private partial class TrackTemplateBuilder {
                 /// <summary>
                 /// Returns a new Grid holding a 14-wide Rectangle and a 4-wide Border in the same
@@ -23,13 +23,13 @@ namespace CompiledAvaloniaXaml {
                 /// MediaPlayerSeekBarBorderBrush and MediaPlayerSeekBarIncreaseBrush resources.
                 /// Each call builds a fresh tree, so instances never share elements.
                 /// </summary>
-                private class SeekBarBorderBrushFactory {
+                private class DecreaseTrackBuilder {
                     public static object Build(IServiceProvider _) {
                         // The context gets the service provider, a parent-stack seed containing
-                        // SingletonProvider.Singleton, and the theme's avares URI as its base
+                        // ThemeNamespaceInfoProvider.Singleton, and the theme's avares URI as its base
                         // location.
                         XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(_, new object[] {
-                                SingletonProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                                ThemeNamespaceInfoProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         object root;
                         // When the provider is null or offers no IRootObjectProvider, RootObject
                         // stays unset and the tree is still built. A root object that is not a
@@ -110,14 +110,14 @@ namespace CompiledAvaloniaXaml {
 
                 /// <summary>
                 /// Builds the same Grid, Rectangle and 4-wide Border tree as
-                /// SeekBarBorderBrushFactory. Here the Border is open at the bottom instead of the
+                /// DecreaseTrackBuilder. Here the Border is open at the bottom instead of the
                 /// top, and its border brush follows MediaPlayerSeekBarBorderColor rather than
                 /// MediaPlayerSeekBarBorderBrush.
                 /// </summary>
-                private class SeekBarBorderColorFactory {
+                private class IncreaseTrackBuilder {
                     public static object Build(IServiceProvider _) {
                         XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(_, new object[] {
-                                SingletonProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                                ThemeNamespaceInfoProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         object root;
                         // Same root lookup as the first builder: with no provider or no
                         // root-object service, RootObject is left unset.
@@ -193,7 +193,7 @@ namespace CompiledAvaloniaXaml {
                 private class ThumbFactory {
                     public static object Build(IServiceProvider _) {
                         XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(_, new object[] {
-                                SingletonProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                                ThemeNamespaceInfoProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                         object root;
                         // The root lookup matches the other builders. A non-ResourceDictionary
                         // root throws at the cast.
@@ -242,16 +242,16 @@ namespace CompiledAvaloniaXaml {
             }
         }
 
-        private partial class ThemeResourcesClosure {
+        private partial class VolumeBarThemeBuilder {
             /// <summary>
             /// Returns a ControlTheme for Slider containing one nested style. That style only
             /// applies to a Slider in the :horizontal state, where it turns off focus and supplies
             /// a ControlTemplate. Building the template's visual tree is deferred to
-            /// VolumeIconScope.Build.
+            /// VolumeBarTemplateBuilder.Build.
             /// </summary>
             public static object Build(IServiceProvider _) {
                 XamlIlContext.Context<Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(_, new object[] {
-                        SingletonProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
+                        ThemeNamespaceInfoProvider.Singleton,}, @"avares://MediaPlayer.Avalonia/Styles/Default/Theme.axaml");
                 object root;
                 // With no provider or no root-object service, RootObject stays unset before the
                 // theme objects are created.
@@ -281,7 +281,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter relem6 = relem5;
                 global::Avalonia.Markup.Xaml.Templates.ControlTemplate relem7 = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
                 context.PushParent(relem7);
-                ((global::Avalonia.Markup.Xaml.Templates.ControlTemplate)(relem7)).Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(ThemeResourcesClosure.VolumeIconScope.Build, context);
+                ((global::Avalonia.Markup.Xaml.Templates.ControlTemplate)(relem7)).Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>(VolumeBarThemeBuilder.VolumeBarTemplateBuilder.Build, context);
                 context.PopParent();
                 ((global::Avalonia.Styling.Setter)(relem6)).Value = relem7;
                 context.PopParent();
