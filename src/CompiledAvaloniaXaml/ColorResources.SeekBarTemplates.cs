@@ -11,6 +11,7 @@ using Avalonia.Markup.Xaml;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
+using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 
@@ -269,7 +270,7 @@ namespace CompiledAvaloniaXaml {
                     decreaseButton.SetValue(InputElement.FocusableProperty, false, BindingPriority.Template);
                     // Only the decrease button is given a fixed background here. The increase
                     // button's look comes entirely from its own template.
-                    decreaseButton.SetValue(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(4278222848u), BindingPriority.Template);
+                    decreaseButton.SetValue(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Green), BindingPriority.Template);
                     decreaseButton.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Stretch, BindingPriority.Template);
                     decreaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, BindingPriority.Template);
                     var decreaseTemplate = new ControlTemplate();

@@ -9,6 +9,7 @@ using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
+using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 
@@ -163,7 +164,7 @@ namespace CompiledAvaloniaXaml
                     // Focusable="False"
                     decreaseButton.SetValue(InputElement.FocusableProperty, false, BindingPriority.Template);
                     // Background="#FF008000"
-                    decreaseButton.SetValue(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(0xFF008000u), BindingPriority.Template);
+                    decreaseButton.SetValue(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Green), BindingPriority.Template);
                     // HorizontalAlignment="Stretch"
                     decreaseButton.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Stretch, BindingPriority.Template);
                     var decreaseTemplate = new ControlTemplate();
