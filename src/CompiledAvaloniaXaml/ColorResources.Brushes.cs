@@ -52,21 +52,14 @@ namespace CompiledAvaloniaXaml {
                 }
                 // The brush starts with default properties. Its Color is filled in only by the
                 // setter call further down.
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
+                var brush = new SolidColorBrush();
                 // Makes the brush the innermost parent for the duration of the lookup. It is
                 // matched by the PopParent just before return, which keeps pushes and pops
                 // balanced on this context.
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                // This alias and the one above refer to the same brush object. This one is the
-                // target later handed to the setter.
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                __context.PushParent(brush);
                 // The key is a fixed resource name, and both toolbar builders use this same key.
                 // Changing the string points this brush at a different theme colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerToolbarAccentColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerToolbarAccentColor");
                 // Set immediately before the lookup so the extension can see that the result is
                 // meant for SolidColorBrush.ColorProperty. Cleared straight afterwards so a later
                 // lookup on the same context never sees a stale target.
@@ -74,21 +67,21 @@ namespace CompiledAvaloniaXaml {
                 // The resolved value comes back as a plain object. It can be a Color, a binding or
                 // the unset marker, which is why it goes through ApplyValue rather than being
                 // assigned directly to Color.
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // If the resource holds something other than a colour, binding or unset marker,
                 // the exception from ApplyValue escapes Build and no brush is returned. On success
                 // the brush's Opacity is then set to 0.35. With a fully opaque accent colour the
                 // brush therefore covers about 35%, and a colour that already has alpha is reduced
                 // further.
-                ToolbarHoverSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
-                ((Brush)__xamlIlRoot_0_Instance_Captured0).Opacity = 0.35d;
+                ToolbarHoverSetters.ApplyValue(brush, colorValue);
+                brush.Opacity = 0.35d;
                 // Undoes the push made right after the brush was created. The context's parent
                 // stack is empty again before the brush leaves the method.
                 __context.PopParent();
                 // The return type is object, so a caller that needs a SolidColorBrush must cast
                 // the result.
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Converts the untyped result of a resource lookup into SolidColorBrush.Color. It
@@ -161,29 +154,24 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
+                var brush = new SolidColorBrush();
                 // The push here is balanced by the PopParent just before the return.
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                __context.PushParent(brush);
                 // This key is shared with the 0.35 toolbar brush. Giving this brush its own colour
                 // means changing only this string and defining a resource under the new name.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerToolbarAccentColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerToolbarAccentColor");
                 // The target property is published only around the single ProvideValue call,
                 // exactly as in the other builders.
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Goes through this class's own setter, whose logic is identical to
                 // ToolbarHoverSetters. Any change to value handling has to be repeated in every
                 // setter class.
-                ToolbarPressedSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
-                ((Brush)__xamlIlRoot_0_Instance_Captured0).Opacity = 0.6d;
+                ToolbarPressedSetters.ApplyValue(brush, colorValue);
+                brush.Opacity = 0.6d;
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same dispatch as ToolbarHoverSetters, applied to the pressed toolbar brush: unset, then
@@ -375,23 +363,18 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the seek bar's border colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerSeekBarBorderColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerSeekBarBorderColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // The value passes through the nested SeekBarBorderSetters.ApplyValue, which
                 // throws if the resource is not a colour, a binding or the unset marker.
-                SeekBarBorderSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                SeekBarBorderSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same three-way dispatch onto SolidColorBrush.Color as the other solid-brush setters.
@@ -440,23 +423,18 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for this seek bar colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerSeekBarDecreaseColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerSeekBarDecreaseColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through SeekBarDecreaseSetters, which follows the same dispatch order as
                 // the other setters.
-                SeekBarDecreaseSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                SeekBarDecreaseSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Converts the looked-up value into the brush colour in order: unset, binding, Color,
@@ -507,23 +485,18 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for this seek bar colour. It differs from the decrease key only in
                 // its name.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerSeekBarIncreaseColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerSeekBarIncreaseColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through SeekBarIncreaseSetters.
-                SeekBarIncreaseSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                SeekBarIncreaseSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// The same unset, binding, Color, throw dispatch as SeekBarDecreaseSetters.
@@ -573,22 +546,17 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the thumb border colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerThumbBorderColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerThumbBorderColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through ThumbBorderSetters; a failure there escapes Build.
-                ThumbBorderSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                ThumbBorderSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same dispatch onto SolidColorBrush.Color as the other setters.
@@ -638,22 +606,17 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the thumb fill colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerThumbFillColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerThumbFillColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through ThumbFillSetters.
-                ThumbFillSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                ThumbFillSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same dispatch as ThumbBorderSetters, for the fill brush.
@@ -703,22 +666,17 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the volume background colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerVolumeBackgroundColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerVolumeBackgroundColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through VolumeBackgroundSetters.
-                VolumeBackgroundSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                VolumeBackgroundSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same three-way dispatch onto SolidColorBrush.Color.
@@ -768,22 +726,17 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the volume decrease colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerVolumeDecreaseColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerVolumeDecreaseColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Applied through VolumeDecreaseSetters.
-                VolumeDecreaseSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                VolumeDecreaseSetters.ApplyValue(brush, colorValue);
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
             /// <summary>
             /// Same dispatch as the other solid-brush setters.
@@ -833,22 +786,17 @@ namespace CompiledAvaloniaXaml {
                         __context.RootObject = (Avalonia.Controls.ResourceDictionary)rootObject;
                     }
                 }
-                var __xamlIlRoot_0 = new SolidColorBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
-                __context.PushParent(__xamlIlRoot_0_Instance);
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                var __xamlIlRoot_0_Instance_Captured0_Color = __xamlIlRoot_0_Instance_Captured0;
+                var brush = new SolidColorBrush();
+                __context.PushParent(brush);
                 // Resource name for the volume border colour.
-                var __xamlIlRoot_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerVolumeBorderColor");
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_arg = __context;
+                var colorResource = new StaticResourceExtension("MediaPlayerVolumeBorderColor");
                 __context.ProvideTargetProperty = SolidColorBrush.ColorProperty;
-                var __xamlIlRoot_0_ext_0_value = __xamlIlRoot_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_arg);
+                var colorValue = colorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
-                VolumeBorderSetters.ApplyValue(__xamlIlRoot_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_value);
+                VolumeBorderSetters.ApplyValue(brush, colorValue);
                 // Balances the push made when the brush was created, as in every other builder.
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return brush;
             }
         }
     }
