@@ -231,78 +231,62 @@ namespace CompiledAvaloniaXaml {
                 }
                 // A gradient brush, unlike the solid builders. Its colour lives on the stops, not
                 // on the brush itself.
-                var __xamlIlRoot_0 = new LinearGradientBrush();
-                var __xamlIlRoot_0_Instance = __xamlIlRoot_0;
+                var gradient = new LinearGradientBrush();
                 // This push covers the whole gradient, including both stops. It is popped only
                 // after the second stop has been added.
-                __context.PushParent(__xamlIlRoot_0_Instance);
+                __context.PushParent(gradient);
                 // StartPoint (0.5, 0) and EndPoint (0.5, 1) are relative to the painted area, so
                 // the gradient runs vertically at any control size. On a 200-pixel-high control, y
                 // = 50 lies a quarter of the way from the start colour to the end colour. The
                 // brush's Opacity of 0.8 applies on top of both stop colours.
-                var __xamlIlRoot_0_Instance_Captured0 = __xamlIlRoot_0_Instance;
-                ((LinearGradientBrush)__xamlIlRoot_0_Instance_Captured0).EndPoint = new RelativePoint(0.5d, 1d, RelativeUnit.Relative);
-                ((LinearGradientBrush)__xamlIlRoot_0_Instance_Captured0).StartPoint = new RelativePoint(0.5d, 0d, RelativeUnit.Relative);
-                ((Brush)__xamlIlRoot_0_Instance_Captured0).Opacity = 0.8d;
+                gradient.EndPoint = new RelativePoint(0.5d, 1d, RelativeUnit.Relative);
+                gradient.StartPoint = new RelativePoint(0.5d, 0d, RelativeUnit.Relative);
+                gradient.Opacity = 0.8d;
                 // Takes the brush's existing GradientStops collection. Stops are appended to it
                 // rather than replacing it, so they appear in the order they are added.
-                var __xamlIlRoot_0_Instance_Captured0_GradientStops = ((GradientBrush)__xamlIlRoot_0_Instance_Captured0).GradientStops;
+                var gradientStops = gradient.GradientStops;
                 // First stop. It is pushed as parent while its colour is resolved, so during this
                 // lookup the innermost parent is the stop, not the brush.
-                var __xamlIlRoot_0_ext_0 = new GradientStop();
-                var __xamlIlRoot_0_ext_0_Instance = __xamlIlRoot_0_ext_0;
-                __context.PushParent(__xamlIlRoot_0_ext_0_Instance);
-                var __xamlIlRoot_0_ext_0_Instance_Captured0 = __xamlIlRoot_0_ext_0_Instance;
-                var __xamlIlRoot_0_ext_0_Instance_Captured0_Color = __xamlIlRoot_0_ext_0_Instance_Captured0;
+                var startStop = new GradientStop();
+                __context.PushParent(startStop);
                 // Resource name for the top colour. It is resolved at build time, when this brush
                 // is created.
-                var __xamlIlRoot_0_ext_0_ext_0 = new StaticResourceExtension((object)(object)"MediaPlayerBackgroundStartColor");
-                var __xamlIlRoot_0_ext_0_ext_0_Instance = __xamlIlRoot_0_ext_0_ext_0;
-                var __xamlIlRoot_0_ext_0_ext_0_arg = __context;
+                var startColorResource = new StaticResourceExtension("MediaPlayerBackgroundStartColor");
                 // The target here is GradientStop.ColorProperty, because this colour lands on the
                 // stop rather than on the brush.
                 __context.ProvideTargetProperty = GradientStop.ColorProperty;
-                var __xamlIlRoot_0_ext_0_ext_0_value = __xamlIlRoot_0_ext_0_ext_0_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_ext_0_arg);
+                var startColorValue = startColorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Once the colour is applied, the stop is given Offset 0, which places it at
                 // StartPoint, the top edge.
-                GradientStopSetters.ApplyValue(__xamlIlRoot_0_ext_0_Instance_Captured0_Color, __xamlIlRoot_0_ext_0_ext_0_value);
-                ((GradientStop)__xamlIlRoot_0_ext_0_Instance_Captured0).Offset = 0d;
+                GradientStopSetters.ApplyValue(startStop, startColorValue);
+                startStop.Offset = 0d;
                 // Pops the stop, leaving the brush as the innermost parent, before the stop joins
                 // the collection.
                 __context.PopParent();
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Media.GradientStop>)__xamlIlRoot_0_Instance_Captured0_GradientStops).Add(__xamlIlRoot_0_ext_0);
-                // Another alias of the same stops collection. The second stop is added through it.
-                var __xamlIlRoot_0_Instance_Captured0_GradientStops_Captured0 = __xamlIlRoot_0_Instance_Captured0_GradientStops;
+                gradientStops.Add(startStop);
                 // Second stop. It is built exactly like the first but with the end-colour key.
-                var __xamlIlRoot_0_ext_1 = new GradientStop();
-                // The second stop is stored in the same local variable that held the first. The
-                // first stop is already in the collection, so overwriting the local loses nothing.
-                __xamlIlRoot_0_ext_0 = __xamlIlRoot_0_ext_1;
-                __context.PushParent(__xamlIlRoot_0_ext_0);
-                var __xamlIlRoot_0_ext_0_Instance_Captured1 = __xamlIlRoot_0_ext_0;
-                var __xamlIlRoot_0_ext_0_Instance_Captured1_Color = __xamlIlRoot_0_ext_0_Instance_Captured1;
+                var endStop = new GradientStop();
+                __context.PushParent(endStop);
                 // Resource name for the bottom colour.
-                var __xamlIlRoot_0_ext_0_ext_1 = new StaticResourceExtension((object)(object)"MediaPlayerBackgroundEndColor");
-                var __xamlIlRoot_0_ext_0_ext_1_Instance = __xamlIlRoot_0_ext_0_ext_1;
-                var __xamlIlRoot_0_ext_0_ext_1_arg = __context;
+                var endColorResource = new StaticResourceExtension("MediaPlayerBackgroundEndColor");
                 // The target is again the stop's Color property. It is set and cleared around this
                 // lookup alone.
                 __context.ProvideTargetProperty = GradientStop.ColorProperty;
-                var __xamlIlRoot_0_ext_0_ext_1_value = __xamlIlRoot_0_ext_0_ext_1_Instance.ProvideValue((IServiceProvider)(XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>)__xamlIlRoot_0_ext_0_ext_1_arg);
+                var endColorValue = endColorResource.ProvideValue(__context);
                 __context.ProvideTargetProperty = null;
                 // Offset 1 follows, placing this colour at EndPoint. Between offsets 0 and 1 the
                 // two colours blend, so halfway down the control the colour is an even mix of
                 // start and end.
-                GradientStopSetters.ApplyValue(__xamlIlRoot_0_ext_0_Instance_Captured1_Color, __xamlIlRoot_0_ext_0_ext_1_value);
-                ((GradientStop)__xamlIlRoot_0_ext_0_Instance_Captured1).Offset = 1d;
+                GradientStopSetters.ApplyValue(endStop, endColorValue);
+                endStop.Offset = 1d;
                 // Pops the second stop. The brush is once more the only parent on the stack.
                 __context.PopParent();
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Media.GradientStop>)__xamlIlRoot_0_Instance_Captured0_GradientStops_Captured0).Add(__xamlIlRoot_0_ext_0);
+                gradientStops.Add(endStop);
                 // Pops the brush pushed at the start. Each push in Build now has a matching pop:
                 // brush, first stop, second stop.
                 __context.PopParent();
-                return __xamlIlRoot_0;
+                return gradient;
             }
             /// <summary>
             /// Does the same dispatch as the solid-brush setters but writes
